@@ -54,7 +54,7 @@ public class EndLevel2 : MonoBehaviour {
     IEnumerator waitForMenu()
     {
         // Records the reached level
-        if (levelNumber <= PlayerPrefs.GetInt("level"))
+        if (levelNumber >= PlayerPrefs.GetInt("level"))
         {
             PlayerPrefs.SetInt("level", nextLevel);
         }

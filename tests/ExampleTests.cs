@@ -25,4 +25,7 @@ public class ExampleTests
 
     [Fact]
     public void Another_button_does_nothing() => Assert.Equal("level reached: 1\n", Run("Jump", "1", "2", "1"));
+
+    [Fact]
+    public void A_replay_keeps_the_higher_level() => Assert.EndsWith("level reached: 5\n", Run("Use", "1", "2", "5"));
 }
