@@ -1,4 +1,3 @@
-// Plays the engine: sends the scripts their messages, 0.25 s a frame.
 using UnityEngine;
 
 Input.held = args[0];
@@ -7,5 +6,5 @@ new NewTrigger2 { ObjTrigger = new("ObjTrigger"), ObjTrigger2 = new("ObjTrigger2
 PlayerPrefs.SetInt("level", int.Parse(args[3]));
 var end = new EndLevel2 { levelNumber = int.Parse(args[1]), loadNewLevel = int.Parse(args[2]), fade = new() };
 end.Frame("OnTriggerStay", new Collider());
-for (int i = 0; i < 13; i++) end.Frame("OnGUI");
+for (int i = 0; i < 16; i++) end.Frame("OnGUI");
 Console.WriteLine($"level reached: {PlayerPrefs.GetInt("level")}");

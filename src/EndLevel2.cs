@@ -12,6 +12,8 @@ public class EndLevel2 : MonoBehaviour {
     bool triggerActive = false;
     // Alpha level of the texture
     float alphaLerp = 0.0F;
+    // Started waitForMenu coroutine
+    IEnumerator menuRoutine;
     // Texture fades in
     public Texture2D fade;
     // Hold the current level number
@@ -46,8 +48,8 @@ public class EndLevel2 : MonoBehaviour {
             GUI.color = new Color(1.0f, 1.0f, 1.0f, alphaLerp);
             // The texture that will change
             GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fade);
-            // Calls the waitForMenu coroutine
-            StartCoroutine(waitForMenu());
+            // Calls the waitForMenu coroutine once
+            if (menuRoutine == null) StartCoroutine(menuRoutine = waitForMenu());
         }
     }
 

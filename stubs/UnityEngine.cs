@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: what src/ calls, and Frame, a frame.
+// Stand-in for the Unity engine: what src/ calls, and Frame.
 using System.Collections;
 using System.Reflection;
 

@@ -19,7 +19,7 @@ public class ExampleTests
     {
         var output = Run("Use", "1", "2", "1");
         Assert.Contains("0.50\nfade alpha 0.75", output);
-        Assert.Equal(12, output[..output.IndexOf("load level 2")].Split("fade").Length - 1);
+        Assert.Equal(12, output[..output.LastIndexOf("load level 2")].Split("fade").Length - 1);
         Assert.EndsWith("level reached: 2\n", output);
     }
 
